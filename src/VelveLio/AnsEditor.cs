@@ -251,7 +251,7 @@ namespace VelveLio
                         fileStream.Dispose();
 
                         fileStream.Close();
-                        System.Drawing.Image RImage = System.Drawing.Image.FromFile( Directory.GetCurrentDirectory() + "\\imgs\\" + filename);
+                        System.Drawing.Image RImage = System.Drawing.Image.FromFile(Path.Combine(Directory.GetCurrentDirectory(), "imgs", filename));
                         imgAddress.Add(fd.FileName);
                        
                         imgData.Add(System.Convert.ToBase64String(System.IO.File.ReadAllBytes(Directory.GetCurrentDirectory() + "\\imgs\\" + filename.ToString())));

@@ -266,7 +266,7 @@ namespace VelveLio
                         mStream.Dispose();
                         mStream.Close();
 
-                        System.Drawing.Image image = System.Drawing.Image.FromFile(Directory.GetCurrentDirectory() + "\\imgs\\" + name);
+                        System.Drawing.Image image = System.Drawing.Image.FromFile(Path.Combine(Directory.GetCurrentDirectory(), "imgs", name));
                         
                         // These two adds must stay together and in this order so that each path
                         // lines up with its own data by index.

@@ -243,7 +243,7 @@ namespace VelveLio
                         imgdata.Flush();
                         imgdata.Dispose();
                         imgdata.Close();
-                        Image _Image = Image.FromFile(Directory.GetCurrentDirectory() + "\\imgs\\" + filenam);
+                        Image _Image = Image.FromFile(Path.Combine(Directory.GetCurrentDirectory(), "imgs", filenam));
                         // Both lists are filled before the Paste below, because the paste raises
                         // TextChanged and ImgManup must already find this path.
                         imgAddress.Add(imgInput.FileName);

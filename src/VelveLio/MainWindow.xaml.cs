@@ -41,6 +41,14 @@ namespace VelveLio {
             // without naming Visibility.Visible.
             BackBtn.Visibility = this.Visibility;
             CreateLesson.Visibility = Visibility.Collapsed;
+            CheckResults.Visibility = Visibility.Collapsed;
+        }
+
+        private void CheckResults_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e) {
+            Main.Content = new ResultsPg();
+            BackBtn.Visibility = this.Visibility;
+            CreateLesson.Visibility = Visibility.Collapsed;
+            CheckResults.Visibility = Visibility.Collapsed;
         }
 
         private void BackBtn_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e) {
@@ -54,6 +62,7 @@ namespace VelveLio {
                     Main.Content = new HomePanel();
                     BackBtn.Visibility = Visibility.Collapsed;
                     CreateLesson.Visibility = this.Visibility;
+                    CheckResults.Visibility = this.Visibility;
                     // Leaving a finished quiz also closes the equation editor, so it is never left
                     // open on the home page.
                     Process[] localByName2 = Process.GetProcessesByName("MathType");
@@ -73,6 +82,7 @@ namespace VelveLio {
                     Main.Content = new HomePanel();
                     BackBtn.Visibility = Visibility.Collapsed;
                     CreateLesson.Visibility = this.Visibility;
+                    CheckResults.Visibility = this.Visibility;
                     Process[] localByName5 = Process.GetProcessesByName("MathType");
                     for (int t = 0; t < localByName5.Length; t++)
                     {
@@ -89,6 +99,7 @@ namespace VelveLio {
                     Main.Content = new HomePanel();
                     BackBtn.Visibility = Visibility.Collapsed;
                     CreateLesson.Visibility = this.Visibility;
+                    CheckResults.Visibility = this.Visibility;
                 }
             }
         }

@@ -1,10 +1,13 @@
 // Stand-in for the FastColoredTextBox control, which no package registry here serves: a
 // multi-line Windows Forms TextBox with the members that the three editors use. It does no
-// syntax colouring; it keeps its own undo and redo history of the text.
+// syntax colouring; it keeps its own undo and redo history of the text. Like the control, it
+// holds its text as lines: each "\r\n", "\n" or "\r" in the text set through Text, and the Enter
+// key, break the line with "\r\n". Paste keeps the pasted text as it is.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace FastColoredTextBoxNS
@@ -52,6 +55,12 @@ namespace FastColoredTextBoxNS
         public ServiceColors ServiceColors { get; set; }
         public int Zoom { get; set; }
 
+        public override string Text
+        {
+            get { return base.Text; }
+            set { base.Text = Regex.Replace(value ?? "", "\r\n|\n|\r", "\r\n"); }
+        }
+
         public void BeginInit() { }
 
         public void EndInit() { }
@@ -79,6 +88,16 @@ namespace FastColoredTextBoxNS
             Text = from.Pop();
             restoring = false;
             SelectionStart = TextLength;
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            if (e.KeyChar == '\r' && !e.Handled)
+            {
+                SelectedText = "\r\n";
+                e.Handled = true;
+            }
         }
 
         protected override void OnTextChanged(EventArgs e)

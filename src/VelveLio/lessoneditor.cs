@@ -58,14 +58,14 @@ namespace VelveLio
 
         /// <summary>
         /// Mammoth output is flattened for editing: paragraph tags become line breaks, list items
-        /// become plain lines, and list wrappers are dropped.
+        /// become plain lines, and a list's end ends the line of its last item.
         /// </summary>
         void appendHtml()
         {
             var converter = new DocumentConverter();
             var result = converter.ConvertToHtml(ImportedFilePath);
             string html = result.Value;
-            MyTextBox.Text = html.Replace("<p>", "").Replace("</p>", "\r\n").Trim('\n').Replace("<li>", "\n").Replace("</li>", "").Replace("<ul>", "").Replace("</ul>", "").Replace("<ol>", "" ).Replace("</ol>", "");
+            MyTextBox.Text = html.Replace("<p>", "").Replace("</p>", "\r\n").Trim('\n').Replace("<li>", "\n").Replace("</li>", "").Replace("<ul>", "").Replace("</ul>", "\r\n").Replace("<ol>", "" ).Replace("</ol>", "\r\n");
             ISet<string> warnings = result.Warnings;
         }
 

@@ -34,13 +34,14 @@ namespace VelveLio.Tests
                 "<w:p><w:r><w:rPr><w:b/></w:rPr><w:t>Plants</w:t></w:r><w:r><w:t xml:space=\"preserve\"> need </w:t></w:r>" +
                 "<w:r><w:rPr><w:i/></w:rPr><w:t>light</w:t></w:r><w:r><w:t xml:space=\"preserve\"> &amp; water</w:t></w:r></w:p>" +
                 "<w:p><w:pPr><w:numPr><w:ilvl w:val=\"0\"/><w:numId w:val=\"1\"/></w:numPr></w:pPr><w:r><w:t>Roots</w:t></w:r></w:p>" +
-                "<w:p><w:pPr><w:numPr><w:ilvl w:val=\"0\"/><w:numId w:val=\"1\"/></w:numPr></w:pPr><w:r><w:t>Leaves</w:t></w:r></w:p>");
+                "<w:p><w:pPr><w:numPr><w:ilvl w:val=\"0\"/><w:numId w:val=\"1\"/></w:numPr></w:pPr><w:r><w:t>Leaves</w:t></w:r></w:p>" +
+                "<w:p><w:r><w:t>Water moves up the stem.</w:t></w:r></w:p>");
 
             ChooseFile("Open Word Formatted Lesson", lesson);
             Press(editor, "ImportLesson");
 
-            Assert.Equal("<strong>Plants</strong> need <em>light</em> &amp; water\r\n\nRoots\nLeaves", Box(editor).Text);
-            Assert.Equal("<strong>Plants</strong> need <em>light</em> &amp; water<br>\nRoots\nLeaves", File.ReadAllText("lesson.html"));
+            Assert.Equal("<strong>Plants</strong> need <em>light</em> &amp; water\r\n\r\nRoots\r\nLeaves\r\nWater moves up the stem.\r\n", Box(editor).Text);
+            Assert.Equal("<strong>Plants</strong> need <em>light</em> &amp; water<br><br>Roots<br>Leaves<br>Water moves up the stem.<br>", File.ReadAllText("lesson.html"));
         }
 
         [Fact]

@@ -31,6 +31,8 @@ namespace VelveLio {
                 {
                     localByName[t].Kill();
                 }
+                // Shutdown closes this window, which raises Closing; the question is answered.
+                Closing -= Window_Closing;
                 System.Windows.Application.Current.Shutdown();
             }
         }

@@ -292,9 +292,9 @@ namespace VelveLio
                 currentText = currentText.Replace(imgAddress[i], imgData[i]);
             }
 
-            // This write replaces the one made just before in TextChanged, so when images exist
-            // the "\n<li>" joining done there is not applied.
-            File.WriteAllText("lesson.html", currentText.Replace("\r\n", "<br>").Replace("</div><br>", "</div>"));
+            // This write replaces the one made just before in TextChanged, with the same joining
+            // of "\n<li>".
+            File.WriteAllText("lesson.html", currentText.Replace("\n<li>", "<li>").Replace("\r\n", "<br>").Replace("</div><br>", "</div>"));
         }
 
         private void MathsFunc_Click(object sender, EventArgs e)

@@ -270,7 +270,7 @@ namespace VelveLio
                             Add = "\" height=\"auto\" width=\"" + Cal.ToString()+"\"/>";
                         }
 
-                        string Base="<img alt=\"\" src=\"data:image/png;base64,";
+                        string Base="<img alt=\"\" src=\"data:image/jpeg;base64,";
                         // The source path goes into the editor, not the data; ImgManup substitutes
                         // the base64 when saving.
                         System.Windows.Clipboard.SetText(Base + fd.FileName+Add);

@@ -291,7 +291,7 @@ namespace VelveLio
                         image.Dispose();
 
 
-                        string mytext = "<img alt=\"\" src=\"data:image/png;base64,";
+                        string mytext = "<img alt=\"\" src=\"data:image/jpeg;base64,";
 
                         // The src carries the chosen file path after the data prefix. ImgManup
                         // later replaces that path with the compressed base64, so the path here

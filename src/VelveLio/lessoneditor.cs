@@ -266,7 +266,7 @@ namespace VelveLio
                         }
                         _Image.Dispose();
 
-                        string firstString = "<img alt=\"\" src=\"data:image/png;base64,";
+                        string firstString = "<img alt=\"\" src=\"data:image/jpeg;base64,";
                         // The tag holds the original file path, not the Base64 data, so the editor
                         // stays short; ImgManup swaps the path for imgData when saving.
                         System.Windows.Clipboard.SetText(firstString + imgInput.FileName  +lastString);

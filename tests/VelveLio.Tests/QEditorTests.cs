@@ -67,7 +67,7 @@ namespace VelveLio.Tests
             ChooseFile("Import Image", narrow);
             Press(editor, "ImgImport");
 
-            string tag = "<img alt=\"\" src=\"data:image/png;base64,";
+            string tag = "<img alt=\"\" src=\"data:image/jpeg;base64,";
             Assert.Equal(tag + wide + "\" height=\"auto\" width=\"100%\"/>" + tag + narrow + "\" height=\"auto\" width=\"200\"/>", Box(editor).Text);
             Assert.Equal(tag + Base64("imgs/wide.png") + "\" height=\"auto\" width=\"100%\"/>" + tag + Base64("imgs/narrow.png") + "\" height=\"auto\" width=\"200\"/>", File.ReadAllText("q.html"));
         }

@@ -237,7 +237,7 @@ namespace VelveLio
                 {
                     var original = SKBitmap.Decode(ms);
                     // Re-encoded as JPEG at quality 20 to keep the embedded base64 small.
-                    var resized = original.Encode(SKEncodedImageFormat.Jpeg, 20).AsStream();
+                    var resized = original.Encode(SKEncodedImageFormat.Jpeg, 20).AsStream(true);
                     string dir = Directory.GetCurrentDirectory();
                  
                     // The imgs folder must already exist under the working directory; a file with
@@ -270,12 +270,16 @@ namespace VelveLio
                             Add = "\" height=\"auto\" width=\"" + Cal.ToString()+"\"/>";
                         }
 
+                        RImage.Dispose();
+
                         string Base="<img alt=\"\" src=\"data:image/jpeg;base64,";
                         // The source path goes into the editor, not the data; ImgManup substitutes
                         // the base64 when saving.
                         System.Windows.Clipboard.SetText(Base + fd.FileName+Add);
                         MyAnsBox.Paste();
                     }
+                    resized.Dispose();
+                    original.Dispose();
                 }
 
             }

@@ -299,6 +299,8 @@ namespace VelveLio
                         System.Windows.Clipboard.SetText(mytext + myOpenFileDialog.FileName + ee);
                         MyQBox.Paste();
                     }
+                    d.Dispose();
+                    bitmap.Dispose();
                     memory_stream.Dispose();
                 }
             }

@@ -273,7 +273,8 @@ namespace VelveLio
 
                         MyTextBox.Paste();
                     }
-
+                    imgCompress.Dispose();
+                    tempImg.Dispose();
 
                 }
             }

@@ -26,10 +26,10 @@ namespace VelveLio {
             if (result == MessageBoxResult.Yes) {
                 // Every running process named MathType is ended, not only one this tool started.
                 // This keeps the external equation editor from outliving the tool.
-                Process[] localByName = Process.GetProcessesByName("MathType");
-                for (int t = 0; t < localByName.Length; t++)
+                Process[] processes = Process.GetProcessesByName("MathType");
+                for (int t = 0; t < processes.Length; t++)
                 {
-                    localByName[t].Kill();
+                    processes[t].Kill();
                 }
                 // Shutdown closes this window, which raises Closing; the question is answered.
                 Closing -= Window_Closing;
@@ -57,8 +57,8 @@ namespace VelveLio {
             // The quiz page reports its state through dlg.txt, and this handler branches on the
             // exact text "QuizCreated", "NewQuiz" or "Result". Any other content leaves the page
             // and the buttons unchanged.
-            string readAllText = File.ReadAllText("dlg.txt");
-            if (readAllText == "QuizCreated") {
+            string pageState = File.ReadAllText("dlg.txt");
+            if (pageState == "QuizCreated") {
                 MessageBoxResult result = MessageBox.Show("You can now transfer your quizzes onto your Android device\n\nImport quizzes into CALVIRA Classroom Quizzes android app and upload for your students to engage with your quizzes.\n\nClick Yes to GO BACK", "Quiz Created", MessageBoxButton.YesNo);
                 if (result == MessageBoxResult.Yes) {
                     Main.Content = new HomePanel();
@@ -67,10 +67,10 @@ namespace VelveLio {
                     CheckResults.Visibility = this.Visibility;
                     // Leaving a finished quiz also closes the equation editor, so it is never left
                     // open on the home page.
-                    Process[] localByName2 = Process.GetProcessesByName("MathType");
-                    for (int t = 0; t < localByName2.Length; t++)
+                    Process[] processes = Process.GetProcessesByName("MathType");
+                    for (int t = 0; t < processes.Length; t++)
                     {
-                        localByName2[t].Kill();
+                        processes[t].Kill();
                     }
                 }
                 // Returning here keeps the later state checks from running after this branch has
@@ -78,26 +78,26 @@ namespace VelveLio {
                 return;
             }
 
-            if (readAllText == "NewQuiz") {
-                MessageBoxResult result2 = MessageBox.Show("You will LOSE YOUR QUIZ if you GO BACK.\n\nStill GO BACK ?", "Are you sure you want to GO BACK ?", MessageBoxButton.YesNo);
-                if (result2 == MessageBoxResult.Yes) {
+            if (pageState == "NewQuiz") {
+                MessageBoxResult result = MessageBox.Show("You will LOSE YOUR QUIZ if you GO BACK.\n\nStill GO BACK ?", "Are you sure you want to GO BACK ?", MessageBoxButton.YesNo);
+                if (result == MessageBoxResult.Yes) {
                     Main.Content = new HomePanel();
                     BackBtn.Visibility = Visibility.Collapsed;
                     CreateLesson.Visibility = this.Visibility;
                     CheckResults.Visibility = this.Visibility;
-                    Process[] localByName5 = Process.GetProcessesByName("MathType");
-                    for (int t = 0; t < localByName5.Length; t++)
+                    Process[] processes = Process.GetProcessesByName("MathType");
+                    for (int t = 0; t < processes.Length; t++)
                     {
-                        localByName5[t].Kill();
+                        processes[t].Kill();
                     }
                 }
                 return;
             }
 
             // Leaving a result check does not end MathType, unlike the two quiz states above.
-            if (readAllText == "Result") {
-                MessageBoxResult result3 = MessageBox.Show("Do you want stop result check ?", "Quit Result Check ?", MessageBoxButton.YesNo);
-                if (result3 == MessageBoxResult.Yes) {
+            if (pageState == "Result") {
+                MessageBoxResult result = MessageBox.Show("Do you want stop result check ?", "Quit Result Check ?", MessageBoxButton.YesNo);
+                if (result == MessageBoxResult.Yes) {
                     Main.Content = new HomePanel();
                     BackBtn.Visibility = Visibility.Collapsed;
                     CreateLesson.Visibility = this.Visibility;
@@ -126,10 +126,10 @@ namespace VelveLio {
         private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e) {
             MessageBoxResult result = MessageBox.Show("Do you want to close this application ?", "Close Application ?", MessageBoxButton.YesNo);
             if (result == MessageBoxResult.Yes) {
-                Process[] localByName = Process.GetProcessesByName("MathType");
-                for (int t = 0; t < localByName.Length; t++)
+                Process[] processes = Process.GetProcessesByName("MathType");
+                for (int t = 0; t < processes.Length; t++)
                 {
-                    localByName[t].Kill();
+                    processes[t].Kill();
                 }
                 System.Windows.Application.Current.Shutdown();
             }

@@ -255,27 +255,27 @@ namespace VelveLio
                         imgAddress.Add(fd.FileName);
                        
                         imgData.Add(System.Convert.ToBase64String(System.IO.File.ReadAllBytes(Directory.GetCurrentDirectory() + "\\imgs\\" + filename.ToString())));
-                        int Cal = 0; string Add = "";
+                        int width = 0; string lastString = "";
                         // Images wider than 350 px fill the width and smaller ones keep their
                         // pixel width. For example, 800 px gives width="100%" and 200 px gives
                         // width="200".
                         if (RImage.Width > 350)
-                        { Cal = 100;
-                            Add= "\" height=\"auto\" width=\"" + Cal.ToString() + "%\"/>";
+                        { width = 100;
+                            lastString= "\" height=\"auto\" width=\"" + width.ToString() + "%\"/>";
                         
                         }
                         else
                         {
-                            Cal = RImage.Width;
-                            Add = "\" height=\"auto\" width=\"" + Cal.ToString()+"\"/>";
+                            width = RImage.Width;
+                            lastString = "\" height=\"auto\" width=\"" + width.ToString()+"\"/>";
                         }
 
                         RImage.Dispose();
 
-                        string Base="<img alt=\"\" src=\"data:image/jpeg;base64,";
+                        string firstString="<img alt=\"\" src=\"data:image/jpeg;base64,";
                         // The source path goes into the editor, not the data; ImgManup substitutes
                         // the base64 when saving.
-                        System.Windows.Clipboard.SetText(Base + fd.FileName+Add);
+                        System.Windows.Clipboard.SetText(firstString + fd.FileName+lastString);
                         MyAnsBox.Paste();
                     }
                     resized.Dispose();

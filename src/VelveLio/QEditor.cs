@@ -252,7 +252,7 @@ namespace VelveLio
                 {
                     SKBitmap bitmap = SKBitmap.Decode(memory_stream);
                     // The image is re-encoded as JPEG at quality 20 to shrink the embedded data.
-                    SKData d = bitmap.Encode(SKEncodedImageFormat.Jpeg, 20);
+                    SKData imgCompress = bitmap.Encode(SKEncodedImageFormat.Jpeg, 20);
 
                     string dir = Directory.GetCurrentDirectory();
 
@@ -260,8 +260,8 @@ namespace VelveLio
                     // the same name replaces the earlier copy.
                     using (FileStream mStream = File.Create(Path.Combine(dir, "imgs\\" + name)))
                     {
-                        d.AsStream().Seek(0, SeekOrigin.Begin);
-                        d.AsStream().CopyTo(mStream);
+                        imgCompress.AsStream().Seek(0, SeekOrigin.Begin);
+                        imgCompress.AsStream().CopyTo(mStream);
                         mStream.Flush();
                         mStream.Dispose();
                         mStream.Close();
@@ -273,33 +273,33 @@ namespace VelveLio
                         imgAddress.Add(myOpenFileDialog.FileName);
                         imgData.Add(Convert.ToBase64String(File.ReadAllBytes(Directory.GetCurrentDirectory() + "\\imgs\\" + name)));
 
-                        int xx = 0;
-                        string ee = "";
+                        int width = 0;
+                        string lastString = "";
 
                         // Images wider than 350 px are scaled to the full width. Narrower ones
                         // keep their own width, e.g. a 200 px image gives width="200".
                         if (image.Width > 350)
                         {
-                            xx = 100;
-                            ee = "\" height=\"auto\" width=\"" + xx.ToString() + "%\"/>";
+                            width = 100;
+                            lastString = "\" height=\"auto\" width=\"" + width.ToString() + "%\"/>";
                         }
                         else
                         {
-                            xx = image.Width;
-                            ee = "\" height=\"auto\" width=\"" + xx.ToString() + "\"/>";
+                            width = image.Width;
+                            lastString = "\" height=\"auto\" width=\"" + width.ToString() + "\"/>";
                         }
                         image.Dispose();
 
 
-                        string mytext = "<img alt=\"\" src=\"data:image/jpeg;base64,";
+                        string firstString = "<img alt=\"\" src=\"data:image/jpeg;base64,";
 
                         // The src carries the chosen file path after the data prefix. ImgManup
                         // later replaces that path with the compressed base64, so the path here
                         // must match imgAddress exactly.
-                        System.Windows.Clipboard.SetText(mytext + myOpenFileDialog.FileName + ee);
+                        System.Windows.Clipboard.SetText(firstString + myOpenFileDialog.FileName + lastString);
                         MyQBox.Paste();
                     }
-                    d.Dispose();
+                    imgCompress.Dispose();
                     bitmap.Dispose();
                     memory_stream.Dispose();
                 }
@@ -336,10 +336,10 @@ namespace VelveLio
 
         private void MathsFunc_Click(object sender, EventArgs e)
         {
-            Process[] myStuds = Process.GetProcessesByName("MathType");
+            Process[] processes = Process.GetProcessesByName("MathType");
             string path = "";
             // MathType is started only when no process of that name is already running.
-            if (myStuds.Length == 0)
+            if (processes.Length == 0)
             {
                 path = Path.Combine(Directory.GetCurrentDirectory(), "MathJax/MathType/MathType.exe");
                 Process.Start(path);

@@ -226,9 +226,9 @@ namespace VelveLio
             {
            
                 filenam = Path.GetFileName(imgInput.FileName);
-                byte[] bmpBroken = System.IO.File.ReadAllBytes(imgInput.FileName);
+                byte[] imageArray = System.IO.File.ReadAllBytes(imgInput.FileName);
 
-                using (var memoryStream = new SKMemoryStream(bmpBroken))
+                using (var memoryStream = new SKMemoryStream(imageArray))
                 {
                     SKBitmap tempImg = SKBitmap.Decode(memoryStream);
 
@@ -248,21 +248,21 @@ namespace VelveLio
                         // TextChanged and ImgManup must already find this path.
                         imgAddress.Add(imgInput.FileName);
                         imgData.Add(Convert.ToBase64String(File.ReadAllBytes(Directory.GetCurrentDirectory() + "\\imgs\\" + filenam)));
-                        int maximg = 0;
+                        int width = 0;
                         string lastString;
                         // Images wider than 350 px fill the page width; narrower ones keep their
                         // pixel width, e.g. 1200 px gives width="100%" and 300 px gives
                         // width="300".
                         if (_Image.Width > 350)
                         {
-                            maximg = 100;
-                            lastString = "\" height=\"auto\" width=\"" + maximg + "%\"/>";
+                            width = 100;
+                            lastString = "\" height=\"auto\" width=\"" + width + "%\"/>";
                         }
 
                         else
                         {
-                            maximg = _Image.Width;
-                            lastString = "\" height=\"auto\" width=\"" + maximg + "\"/>";
+                            width = _Image.Width;
+                            lastString = "\" height=\"auto\" width=\"" + width + "\"/>";
                         }
                         _Image.Dispose();
 

@@ -254,7 +254,7 @@ namespace VelveLio
                         System.Drawing.Image RImage = System.Drawing.Image.FromFile(Path.Combine(Directory.GetCurrentDirectory(), "imgs", filename));
                         imgAddress.Add(fd.FileName);
                        
-                        imgData.Add(System.Convert.ToBase64String(System.IO.File.ReadAllBytes(Directory.GetCurrentDirectory() + "\\imgs\\" + filename.ToString())));
+                        imgData.Add(System.Convert.ToBase64String(System.IO.File.ReadAllBytes(Directory.GetCurrentDirectory() + "\\imgs\\" + filename)));
                         int width = 0; string lastString = "";
                         // Images wider than 350 px fill the width and smaller ones keep their
                         // pixel width. For example, 800 px gives width="100%" and 200 px gives

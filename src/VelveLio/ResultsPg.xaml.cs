@@ -233,13 +233,13 @@ namespace VelveLio
             {
                 //Decrypt rexml
                 Decrypt(pathtrue + "\\" + ErrorCorrectionBtnListID + ".bcx");
-                string[] Title0 = File.ReadAllLines("Temp.txt");
-                string[] Title = Title0[3].Split(new char[] { '|' });
+                string[] quizLines = File.ReadAllLines("Temp.txt");
+                string[] Title = quizLines[3].Split(new char[] { '|' });
                 ResultsListHeader.Content = "QUIZ RESULT" +
                     "\nQuiz Title : " + Title[0] +
                     "\n" + Title[1] + " " + Title[2] +
                     "\nTopic : " + Title[3] +
-                    "\nBy : " + Title0[5];
+                    "\nBy : " + quizLines[5];
                 if (AllResultsList.Children != null)
                 {
                     AllResultsList.Children.Clear();
@@ -252,8 +252,7 @@ namespace VelveLio
                     string time;
                     try
                     {
-                        string resul = txtname;
-                        string[] FirstSection = resul.Split(new string[] { "bcxr" }, StringSplitOptions.None);
+                        string[] FirstSection = txtname.Split(new string[] { "bcxr" }, StringSplitOptions.None);
                         time = FirstSection[1];
                     }
                     catch
@@ -341,8 +340,8 @@ namespace VelveLio
         {
             htmlStyle = "<!DOCTYPE html><html><header>" + MathType + "<style>body{background-color:#" + htmlbackgroundColor + ";color:#" + DarkColor + ";font-family:century gothic;font-size:15px;user-select:none;}</style></header><body>";
 
-               string read0 = File.ReadAllText(ResultFolder + "\\" + BtNListID + ".bcxr");
-            webview1.NavigateToString(htmlStyle + read0 + "</body></html>");
+               string resultHtml = File.ReadAllText(ResultFolder + "\\" + BtNListID + ".bcxr");
+            webview1.NavigateToString(htmlStyle + resultHtml + "</body></html>");
 
             AllResults.Visibility = Visibility.Collapsed;
             PrintScreen.Visibility = Visibility.Visible;

@@ -29,7 +29,7 @@ namespace VelveLio
         private string ErrorCorrectionBtnListID;
         private string ResultFolder;
         string Encrptkey = "ENCRYPTION_KEY_PLACEHOLDER";
-        string MathType = "<script type=\"text/javascript\" src=\"https://cdnjs.cloudflare.com/ajax/libs/mathjax/2.7.7/MathJax.js?config=TeX-MML-AM_CHTML\"></script>";
+        string MathJax = "<script type=\"text/javascript\" src=\"https://cdnjs.cloudflare.com/ajax/libs/mathjax/2.7.7/MathJax.js?config=TeX-MML-AM_CHTML\"></script>";
 
         readonly string htmlbackgroundColor = "ffffff";
         readonly string DarkColor = "1a1919";
@@ -338,7 +338,7 @@ namespace VelveLio
 
         private void DisplayResult()
         {
-            htmlStyle = "<!DOCTYPE html><html><header>" + MathType + "<style>body{background-color:#" + htmlbackgroundColor + ";color:#" + DarkColor + ";font-family:century gothic;font-size:15px;user-select:none;}</style></header><body>";
+            htmlStyle = "<!DOCTYPE html><html><header>" + MathJax + "<style>body{background-color:#" + htmlbackgroundColor + ";color:#" + DarkColor + ";font-family:century gothic;font-size:15px;user-select:none;}</style></header><body>";
 
                string resultHtml = File.ReadAllText(ResultFolder + "\\" + BtNListID + ".bcxr");
             webview1.NavigateToString(htmlStyle + resultHtml + "</body></html>");
